@@ -997,7 +997,7 @@ namespace FloatingRuler
 			else if( this.WindowState == System.Windows.Forms.FormWindowState.Normal )
 			{
 				this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-				this.pbxMaxRestore24.Image = this.imlImages24.Images[1];
+				this.pbxMaxRestore24.Image = this.imlImages24.Images[2];
 			}
 			else if( this.WindowState == System.Windows.Forms.FormWindowState.Minimized )
 			{
@@ -1017,11 +1017,12 @@ namespace FloatingRuler
 
 		private void pbxColor_Click(object sender, System.EventArgs e)
 		{
-			// The dialog result is not checked. On cancel the dialog's colour stays as it was, so
-			// the lines keep their colour.
-			this.clrColor.ShowDialog();
-			this.pbxX.BackColor = this.clrColor.Color;
-			this.pbxY.BackColor = this.clrColor.Color;
+			// On cancel the lines keep their colour: the dialog's own colour may have changed.
+			if( this.clrColor.ShowDialog() == System.Windows.Forms.DialogResult.OK )
+			{
+				this.pbxX.BackColor = this.clrColor.Color;
+				this.pbxY.BackColor = this.clrColor.Color;
+			}
 		}
 
 		private void pbxClose_Click(object sender, System.EventArgs e)
