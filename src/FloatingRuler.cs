@@ -243,12 +243,12 @@ namespace FloatingRuler
 			this.nudY.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.nudY.Location = new System.Drawing.Point(144, 26);
 			this.nudY.Maximum = new System.Decimal(new int[] {
-																 3000,
+																 32767,
 																 0,
 																 0,
 																 0});
 			this.nudY.Minimum = new System.Decimal(new int[] {
-																 3000,
+																 32768,
 																 0,
 																 0,
 																 -2147483648});
@@ -293,12 +293,12 @@ namespace FloatingRuler
 			this.nudX.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.nudX.Location = new System.Drawing.Point(144, 0);
 			this.nudX.Maximum = new System.Decimal(new int[] {
-																 3000,
+																 32767,
 																 0,
 																 0,
 																 0});
 			this.nudX.Minimum = new System.Decimal(new int[] {
-																 3000,
+																 32768,
 																 0,
 																 0,
 																 -2147483648});
@@ -864,15 +864,18 @@ namespace FloatingRuler
 
 		#region Allow Hidden Form Borers
 		/// <summary>
-		/// Every hit test on the form itself answers HTCAPTION, so Windows treats the whole surface
-		/// as a title bar and dragging anywhere moves the window. Child controls get their own hit
-		/// tests, so they still take clicks. Other messages go to the base handler unchanged.
+		/// A hit test on the form's client area answers HTCAPTION, so Windows treats the whole surface
+		/// as a title bar and dragging anywhere moves the window; borders and the size grip keep their
+		/// own answers, so they still resize it. Child controls get their own hit tests, so they still
+		/// take clicks. Other messages go to the base handler unchanged.
 		/// </summary>
 		protected override void WndProc(ref Message m)
 		{
 			if (	m.Msg == WM_NCHITTEST )
 			{
-				m.Result = (IntPtr)HTCAPTION;
+				base.WndProc(ref m);
+				if ( (int)m.Result == HTCLIENT )
+					m.Result = (IntPtr)HTCAPTION;
 			}
 			else
 			{
@@ -946,9 +949,8 @@ namespace FloatingRuler
 
 		private void FloatingRuler_LocationChanged(object sender, System.EventArgs e)
 		{
-			// nudX and nudY accept only -3000 to 3000. A window position outside that range throws
-			// here. Setting an equal value raises no ValueChanged, which ends the loop with
-			// nudX_ValueChanged.
+			// nudX and nudY accept -32768 to 32767, the whole range of window coordinates. Setting
+			// an equal value raises no ValueChanged, which ends the loop with nudX_ValueChanged.
 			this.nudX.Value = this.Location.X;
 			this.nudY.Value = this.Location.Y;
 			this.nudXAxis.Value = this.pbxX.Top;

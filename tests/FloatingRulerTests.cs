@@ -120,12 +120,35 @@ namespace FloatingRuler.Tests
 			Assert.AreEqual(120, (int)Find<NumericUpDown>("nudY").Value);
 			StringAssert.StartsWith("Floating Ruler: AbsXY = " + (150 + panel.Left + Find<PictureBox>("pbxY").Left) + ", "
 				+ (120 + panel.Top + Find<PictureBox>("pbxX").Top) + " RelXY = ", form.Text);
+
+			// A second monitor puts the window past 3000 pixels.
+			form.Location = new Point(3500, -3200);
+			Application.DoEvents();
+			Assert.AreEqual(3500, (int)Find<NumericUpDown>("nudX").Value);
+			Assert.AreEqual(-3200, (int)Find<NumericUpDown>("nudY").Value);
+		}
+
+		/// <summary>
+		/// Answers a hit test in the client area with HTCLIENT, as the default window procedure of
+		/// Windows does; Mono's answers 0 there.
+		/// </summary>
+		private class WindowsHitTests : FloatingRuler
+		{
+			protected override void DefWndProc(ref Message m)
+			{
+				base.DefWndProc(ref m);
+				if (m.Msg == 0x0084 && m.Result == IntPtr.Zero)
+					m.Result = (IntPtr)1;
+			}
 		}
 
 		[Test]
 		public void HitTestsOnTheWindowAnswerCaptionSoItDrags()
 		{
-			object[] message = { Message.Create(form.Handle, 0x0084, IntPtr.Zero, IntPtr.Zero) };
+			form = new WindowsHitTests();
+			form.Show();
+			Point inside = form.PointToScreen(new Point(form.ClientSize.Width / 2, form.ClientSize.Height / 2));
+			object[] message = { Message.Create(form.Handle, 0x0084, IntPtr.Zero, (IntPtr)(inside.Y << 16 | inside.X)) };
 			typeof(FloatingRuler).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, message);
 			Assert.AreEqual((IntPtr)2, ((Message)message[0]).Result);
 		}
