@@ -1188,10 +1188,7 @@ namespace FloatingRuler
 			{
 				return;
 			}
-			string []s = new string[9];
-			string sep = ",";
-			char []cols = sep.ToCharArray();
-			s = this.cbxSettings.SelectedItem.ToString().Split(cols, 9);
+			string []s = this.cbxSettings.SelectedItem.ToString().Split(new char[] { ',' }, 9);
 			 
 			// Width and height are applied before the line offsets. nudXAxis_ValueChanged turns
 			// the offset into a percentage of the current panel size, so the panel must already
