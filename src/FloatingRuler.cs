@@ -1124,10 +1124,10 @@ namespace FloatingRuler
 			// 20 + 232 = 352.
 			int x = this.Left + this.pnlTransparent.Left + this.pbxY.Left;
 			int y = this.Top + this.pnlTransparent.Top + this.pbxX.Top;
-			int w = this.pbxY.Left;
-			int h = this.pbxX.Top;
+			int relX = this.pbxY.Left;
+			int relY = this.pbxX.Top;
 
-			this.Text = "Floating Ruler: AbsXY = " + x + ", " + y + " RelXY = " + w + ", " + h;
+			this.Text = "Floating Ruler: AbsXY = " + x + ", " + y + " RelXY = " + relX + ", " + relY;
 			// Assigning these values raises nudXAxis_ValueChanged and nudYAxis_ValueChanged, which
 			// write the pointer percentages back. An offset outside -3600 to 3600 throws, and the
 			// throw is ignored so the title is already set.
